@@ -1,0 +1,37 @@
+// A stand-in for the Eco server: the namespaces that QuariLor imports but whose types it never names, one empty class each.
+
+namespace Eco.Core.Serialization { internal class Namespace { } }
+namespace Eco.Core.Systems { internal class Namespace { } }
+namespace Eco.Gameplay.Aliases { internal class Namespace { } }
+namespace Eco.Gameplay.Blocks { internal class Namespace { } }
+namespace Eco.Gameplay.Characters { internal class Namespace { } }
+namespace Eco.Gameplay.Components.Auth { internal class Namespace { } }
+namespace Eco.Gameplay.DynamicValues { internal class Namespace { } }
+namespace Eco.Gameplay.Economy { internal class Namespace { } }
+namespace Eco.Gameplay.GameActions { internal class Namespace { } }
+namespace Eco.Gameplay.Housing.PropertyValues { internal class Namespace { } }
+namespace Eco.Gameplay.Minimap { internal class Namespace { } }
+namespace Eco.Gameplay.Networking { internal class Namespace { } }
+namespace Eco.Gameplay.Pipes.Electrical { internal class Namespace { } }
+namespace Eco.Gameplay.Pipes.Filters { internal class Namespace { } }
+namespace Eco.Gameplay.Pipes.Gases { internal class Namespace { } }
+namespace Eco.Gameplay.Pipes.HeatPipes { internal class Namespace { } }
+namespace Eco.Gameplay.Pipes.LiquidComponents { internal class Namespace { } }
+namespace Eco.Gameplay.Plants { internal class Namespace { } }
+namespace Eco.Gameplay.Property { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.Messaging.Chat.Channels { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.Messaging.Chat.Commands { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.Messaging.ErrorLogging { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.Messaging.Mail.Attachments { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.Messaging.Mail.Context { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.Messaging.Notifications { internal class Namespace { } }
+namespace Eco.Gameplay.Systems.TextLinks { internal class Namespace { } }
+namespace Eco.Gameplay.Utils { internal class Namespace { } }
+namespace Eco.Shared.Input { internal class Namespace { } }
+namespace Eco.Shared.Networking { internal class Namespace { } }
+namespace Eco.Shared.Packets { internal class Namespace { } }
+namespace Eco.Shared.Utils { internal class Namespace { } }
+namespace Eco.Shared.View { internal class Namespace { } }
+namespace Eco.Shared.Voxel { internal class Namespace { } }
+namespace Eco.Simulation.Types { internal class Namespace { } }
+namespace Eco.World.Blocks { internal class Namespace { } }
