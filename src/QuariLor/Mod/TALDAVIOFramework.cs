@@ -63,19 +63,17 @@ namespace Eco.Mods.TALDAVIOFramework
 
         public void TALDAVIORange(int start, int end)
         {
-            var test = new Eco.Shared.Math.Range(start, end);
-            int num = Convert.ToInt32(test);
+            var range = new Eco.Shared.Math.Range(start, end);
+            Convert.ToInt32(range);
         }
 
         public static string TALDAVIOModName(string ModName)
         {
-            var name = ModName;
-            return name;
+            return ModName;
         }
         public static string TALDAVIOModVersion(string ModVersion)
         {
-            var name = ModVersion;
-            return name;
+            return ModVersion;
         }
 
         
@@ -152,12 +150,11 @@ namespace Eco.Mods.TALDAVIOFramework
 
         public TALDAVIOFramerworkSettingsData ReadConfig()
         {
-            var ecgconfig = new TALDAVIOFramerworkSettingsData
+            return new TALDAVIOFramerworkSettingsData
             {
                 SetRackGlobaly = true,
                 GlobalRackSlots = "test"
             };
-            return ecgconfig;
         }
 
     }
