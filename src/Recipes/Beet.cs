@@ -23,8 +23,7 @@ namespace Eco.Mods.QuariLor
         {
             Random rnd = new Random();
             int beetSeedMax = rnd.Next(50, 100);
-            Random rnd2 = new Random();
-            int beetGreenMax = rnd2.Next(10, 30);
+            int beetGreenMax = rnd.Next(10, 30);
             var recipe = new Recipe(
                 "Beet",
                 Localizer.DoStr("Beet"),

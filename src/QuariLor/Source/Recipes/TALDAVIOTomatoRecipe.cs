@@ -8,13 +8,13 @@ using Eco.Shared.Localization;
 
 namespace Eco.Mods.QuariLor
 {
-    [RequiresSkillAttribute(typeof(FarmerSkill), 3)]
+    [RequiresSkill(typeof(FarmerSkill), 3)]
     public class TALDAVIOTomatoRecipe : RecipeFamily
     {
         public TALDAVIOTomatoRecipe()
         {
-            var ranseed = new Random();
-            int tomseedmake = ranseed.Next(50,100);
+            Random rnd = new Random();
+            int tomatoSeedMax = rnd.Next(50, 100);
 
             // -  To create the tomato you need: 33 tomato seeds for a 100 tomatoes
             this.Recipes = new List<Recipe>
@@ -29,8 +29,8 @@ namespace Eco.Mods.QuariLor
                     new CraftingElement[]
                     {
                         //Crafting Element - Items you get back and the amount of them
-                        new CraftingElement<TomatoItem>(1 * 100),
-                        new CraftingElement<TomatoSeedItem>(tomseedmake),
+                        new CraftingElement<TomatoItem>(100),
+                        new CraftingElement<TomatoSeedItem>(tomatoSeedMax),
                     })
             };
 
