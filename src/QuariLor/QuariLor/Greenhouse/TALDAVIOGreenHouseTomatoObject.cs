@@ -62,7 +62,7 @@ namespace Eco.Mods.QuariLor
         protected override void OnCreate()
         {
             base.OnCreate();
-            Eco.Gameplay.Components.StockpileComponent.ClearPlacementArea(this.Creator, this.Position3i, DefaultDim, this.Rotation, 0);            
+            StockpileComponent.ClearPlacementArea(this.Creator, this.Position3i, DefaultDim, this.Rotation, 0);            
         }
 
         protected override void Initialize()

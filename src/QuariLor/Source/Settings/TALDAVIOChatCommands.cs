@@ -20,7 +20,7 @@ namespace Eco.Mods.QuariLor
         [ChatCommand(displayText: "Farmer Ressources overview", ChatAuthorizationLevel.User)]
         public static void QuariLorInfo(User user, User targetuser, float Value)
         {            
-            TALDAVIOToUSerInfoBox(user, $"The Greenhouse needs 10W and the Fertilizer has a Fuel of 36000. For 100 Tomatoes you  will need 12 Greenhouse Fertilizer without Mods!");
+            TALDAVIOToUSerInfoBox(user, "The Greenhouse needs 10W and the Fertilizer has a Fuel of 36000. For 100 Tomatoes you  will need 12 Greenhouse Fertilizer without Mods!");
         }
     }
 }
